@@ -11,6 +11,28 @@ class Program {
     int result = UnityBindings.InitializeTriton("Resources", "example", "no-key", false, 1.0, false, true, true);
     Console.WriteLine("InitializeTriton: " + result + (result != 0 ? " (refused: no licence)" : ""));
     Console.WriteLine("UnityGetOcean: " + UnityBindings.UnityGetOcean());
+
+    using (var waves = new BreakingWavesParameters())
+    using (var direction = new Vector3(0.0, 0.0, 1.0)) {
+      waves.SetWavelength(40f);
+      waves.SetSurgeDepth(3f);
+      waves.SetWaveDirection(direction);
+      Console.WriteLine("Breaking waves: wavelength " + waves.GetWavelength() + ", speed " + waves.GetSpeed() +
+                        ", phase constant " + waves.GetPhaseConstant() + ", ExpK " + waves.GetExpK() +
+                        ", direction z " + waves.GetWaveDirection().z);
+    }
+
+    using (var swell = new SwellDescription()) {
+      swell.wavelength = 150f;
+      swell.height = 1.2f;
+      swell.direction = 0.5f;
+      Console.WriteLine("Swell: wavelength " + swell.wavelength + ", height " + swell.height + ", direction " + swell.direction);
+    }
+
+    SWIGTYPE_p_float native = TritonOcean.copy_floatp(1.5f);
+    TritonOcean.floatp_assign(native, TritonOcean.floatp_value(native) * 2);
+    Console.WriteLine("Native float: " + TritonOcean.floatp_value(native));
+    TritonOcean.delete_floatp(native);
   }
 
 }
