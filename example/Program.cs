@@ -33,6 +33,19 @@ class Program {
     TritonOcean.floatp_assign(native, TritonOcean.floatp_value(native) * 2);
     Console.WriteLine("Native float: " + TritonOcean.floatp_value(native));
     TritonOcean.delete_floatp(native);
+
+    using (var ship = new WakeGenerator(new Ocean(UnityBindings.UnityGetOcean(), false), true, 2.0, 80.0, 12.0))
+    using (var heading = new Vector3(1.0, 0.0, 0.0))
+    using (var from = new Vector3(0.0, 0.0, 0.0))
+    using (var to = new Vector3(10.0, 0.0, 0.0)) {
+      ship.Update(from, heading, 10.0, 0.0);
+      ship.Update(to, heading, 10.0, 1.0);
+      using (Vector3 position = ship.GetPosition()) {
+        Console.WriteLine("Wake generator: position (" + position.x + ", " + position.y + ", " + position.z +
+                          "), velocity " + ship.GetVelocity() + ", distance " + ship.GetDistanceTravelled() +
+                          ", prop wash " + ship.HasPropWash() + ", wakes " + ship.GetMaxWakeNumber());
+      }
+    }
   }
 
 }
