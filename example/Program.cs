@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.InteropServices;
 using Triton;
 
 /// <summary>
@@ -46,6 +48,17 @@ class Program {
                           ", prop wash " + ship.HasPropWash() + ", wakes " + ship.GetMaxWakeNumber());
       }
     }
+
+    string folder = Directory.CreateTempSubdirectory("triton-example").FullName;
+    File.WriteAllText(Path.Combine(folder, "swell.txt"), "long, low swell");
+    IntPtr length = Marshal.AllocHGlobal(4);
+    using (var loader = new ResourceLoader(folder)) {
+      bool loaded = loader.LoadResource("swell.txt", null, new SWIGTYPE_p_unsigned_int(length, false), true);
+      Console.WriteLine("Resource loader: " + loader.GetResourceDirPath() + ", swell.txt loaded " + loaded +
+                        ", length " + Marshal.ReadInt32(length));
+    }
+    Marshal.FreeHGlobal(length);
+    Directory.Delete(folder, true);
   }
 
 }

@@ -6,7 +6,9 @@
  * C# bool crosses as a 4-byte int; a returned string is heap memory, which the marshaller frees.
  */
 #include <math.h>
+#include <stdio.h>
 #include <stdlib.h>
+#include <string.h>
 
 /* Pending exceptions: the C# side registers the callback that records an ArgumentNullException. */
 
@@ -197,6 +199,67 @@ void SwellDescription_direction_set(SwellDescription *self, float value) {
 
 float SwellDescription_direction_get(SwellDescription *self) {
   return self->direction;
+}
+
+/* ResourceLoader: a folder of resources. useAddDllDirectory is a Windows DLL-search flag, taken and
+   ignored here. */
+
+typedef struct {
+  char *resourceDirPath;
+} ResourceLoader;
+
+void ResourceLoader_SetResourceDirPath__SWIG_1(ResourceLoader *self, const char *path) {
+  free(self->resourceDirPath);
+  self->resourceDirPath = strdup(path);
+}
+
+void ResourceLoader_SetResourceDirPath__SWIG_0(ResourceLoader *self, const char *path, int useAddDllDirectory) {
+  ResourceLoader_SetResourceDirPath__SWIG_1(self, path);
+}
+
+ResourceLoader *new_ResourceLoader__SWIG_1(const char *resourceDirPath) {
+  ResourceLoader *self = calloc(1, sizeof *self);
+  ResourceLoader_SetResourceDirPath__SWIG_1(self, resourceDirPath);
+  return self;
+}
+
+ResourceLoader *new_ResourceLoader__SWIG_0(const char *resourceDirPath, int useAddDllDirectory) {
+  return new_ResourceLoader__SWIG_1(resourceDirPath);
+}
+
+void delete_ResourceLoader(ResourceLoader *self) {
+  free(self->resourceDirPath);
+  free(self);
+}
+
+char *ResourceLoader_GetResourceDirPath(ResourceLoader *self) {
+  return strdup(self->resourceDirPath);
+}
+
+/* Opens pathName inside the loader's folder: false when it is missing, else its length goes to
+   *dataLen. */
+int ResourceLoader_LoadResource(ResourceLoader *self, const char *pathName, const char *data,
+                                unsigned int *dataLen, int text) {
+  if (!dataLen) {
+    setPendingArgumentNull("dataLen");
+    return 0;
+  }
+  size_t size = strlen(self->resourceDirPath) + strlen(pathName) + 2;
+  char *fullPath = malloc(size);
+  snprintf(fullPath, size, "%s/%s", self->resourceDirPath, pathName);
+  FILE *file = fopen(fullPath, "rb");
+  free(fullPath);
+  if (!file) {
+    return 0;
+  }
+  fseek(file, 0, SEEK_END);
+  *dataLen = (unsigned int)ftell(file);
+  fclose(file);
+  return 1;
+}
+
+/* data is the marshaller's own copy of the string, so there is nothing to free. */
+void ResourceLoader_FreeResource(ResourceLoader *self, const char *data) {
 }
 
 /* TritonOcean's native floats. */
