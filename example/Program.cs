@@ -51,7 +51,7 @@ class Program {
 
     string folder = Directory.CreateTempSubdirectory("triton-example").FullName;
     File.WriteAllText(Path.Combine(folder, "swell.txt"), "long, low swell");
-    IntPtr length = Marshal.AllocHGlobal(4);
+    IntPtr length = Marshal.AllocHGlobal(sizeof(uint));
     using (var loader = new ResourceLoader(folder)) {
       bool loaded = loader.LoadResource("swell.txt", null, new SWIGTYPE_p_unsigned_int(length, false), true);
       Console.WriteLine("Resource loader: " + loader.GetResourceDirPath() + ", swell.txt loaded " + loaded +

@@ -106,7 +106,7 @@ double Vector3_z_get(Vector3 *self) {
    deep-water waves. */
 
 #define GRAVITY 9.81
-#define TWO_PI 6.283185307179586
+#define TWO_PI (2 * M_PI)
 
 typedef struct {
   float steepness, wavelength, wavelengthVariance, amplitude, surgeDepth, steepnessVariance;

@@ -7,7 +7,7 @@ namespace Triton.Tests {
 
 public class ResourceLoaderTests : IDisposable {
   readonly string folder = Directory.CreateTempSubdirectory("triton-resources").FullName;
-  readonly IntPtr lengthMemory = Marshal.AllocHGlobal(4);
+  readonly IntPtr lengthMemory = Marshal.AllocHGlobal(sizeof(uint));
 
   public void Dispose() {
     Marshal.FreeHGlobal(lengthMemory);
